@@ -12,12 +12,12 @@ namespace RandomCreatureSize
     [QModCore]
     public static class Main
     {
-        internal static RandomCreatureSize.Configuration.CreatureConfig CreatureConfig;
+        internal static CreatureConfig CreatureConfig;
 
         [QModPatch]
         public static void Load()
         {
-            CreatureConfig = new RandomCreatureSize.Configuration.CreatureConfig();
+            CreatureConfig = new CreatureConfig();
             // The saved sizes must be loaded before patching, since the Start prefix reads them on
             // every spawn.
             CreatureConfig.Load();
@@ -27,6 +27,6 @@ namespace RandomCreatureSize
             new Harmony($"Alnevik_{executingAssembly.GetName().Name}").PatchAll(executingAssembly);
         }
 
-        internal static RandomCreatureSize.Configuration.Config Config { get; } = OptionsPanelHandler.RegisterModOptions<RandomCreatureSize.Configuration.Config>();
+        internal static Config Config { get; } = OptionsPanelHandler.RegisterModOptions<Config>();
     }
 }
