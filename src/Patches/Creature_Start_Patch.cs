@@ -17,7 +17,7 @@ namespace RandomCreatureSize.Patches
             {
                 // Creatures whose actions have a public field named swimVelocity keep their
                 // original scale.
-                if (__instance.actions.Any<CreatureAction>((CreatureAction x) => x.GetType().GetField("swimVelocity") != null))
+                if (__instance.actions.Any(x => x.GetType().GetField("swimVelocity") != null))
                 {
                     return;
                 }
